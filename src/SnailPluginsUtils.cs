@@ -1054,8 +1054,7 @@ public class SnailPluginsUtils
     {
         try
         {
-            // This is the pixel count, not "WxH". For example, a 1920×1080 screen gives "2073600".
-            string resolution = (Screen.width * Screen.height).ToString();
+            string resolution = Config.ScreenResolution;
             com.dorlemex.chosen.sdk.Android_SDKU3DInterface.CallRegister("dataCollectionInit", gameId, serverId, severIp, account, roleName, opretorId, Config.strCollectUrl, resolution, collectAddress);
             // GetInt returns 0 when the key is missing, so activation is reported once per
             // install. The flag is set only after the report call, so an exception in between
@@ -1086,9 +1085,7 @@ public class SnailPluginsUtils
             {
                 LogSystem.Log("collectLogin:time:" + time);
             }
-            // The login report always sends true, whatever the result argument says. Only time is
-            // forwarded.
-            com.dorlemex.chosen.sdk.Android_SDKU3DInterface.CallRegister("collectLogin", true, time);
+            com.dorlemex.chosen.sdk.Android_SDKU3DInterface.CallRegister("collectLogin", result, time);
 
         }
         catch (Exception e)
@@ -1541,6 +1538,7 @@ public class SnailPluginsUtils
             // An empty URL is only warned about above.
             GetLogCollector.SetURL(Config.u3dErrorCollectUrl);
             GetLogCollector.AwakeInit(Config.version, Config.ProjectName, roleName, SystemInfo.deviceUniqueIdentifier, Config.phoneType, SystemInfo.operatingSystem, string.Empty, "0", Config.gameId, Config.LifeCycleStr, sceneid, accountName, Config.operatorId, "2.2.7", "0", "0", Config.BundleIdentifier);
+            getMessage();
 
             // The operator id is passed in the channelId position of U3DinitExceptionCatcher.
             U3DinitExceptionCatcher(Config.gameId, Config.ProjectName, Config.strChannelName, roleName, accountName, Config.operatorId, open, bEnableCatcher);
@@ -1622,7 +1620,7 @@ public class SnailPluginsUtils
             strMessage = com.dorlemex.chosen.sdk.Android_SDKU3DInterface.getCallRegister("getMessage");
             string[] strArray = strMessage.Split('&');
             // The message is split on '&' into the device fields stored below.
-            if (strArray == null || strArray.Length <= 3)
+            if (strArray == null || strArray.Length < 5)
             {
                 return;
             }
