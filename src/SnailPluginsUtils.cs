@@ -2197,9 +2197,8 @@ public class SnailPluginsUtils
 
     /// <summary>
     /// A numeric string becomes msgCode with a message key built from it, for example "105" gives
-    /// msgCode 105 and "API.RESP_RESULT.105". Non-numeric text gives msgCode -1. Null or empty
-    /// input returns null. Callers that read the result then land in their catch block, and their
-    /// handler is not called.
+    /// msgCode 105 and "API.RESP_RESULT.105". Non-numeric text, null or empty input gives msgCode -1,
+    /// so the caller's handler still hears of the failure.
     /// </summary>
     private RegisterResult getResultInfo(string str)
     {
@@ -2219,7 +2218,7 @@ public class SnailPluginsUtils
             }
             return res;
         }
-        return null;
+        return new RegisterResult { msgCode = -1, message = "Unsupported msgCode:" + str };
     }
     #region dorlemex.chosen.sdk.DataCollection
     public void DataCollectionInit(int serverId, string serverIp, string account, string roleName, string adId)

@@ -7,7 +7,7 @@ using Xunit;
 public class RuleTests : HostTest
 {
     [Fact]
-    public void ResultCodesAreNumbersElseMinusOneAndEmptyReachesNoHandler()
+    public void ResultCodesAreNumbersElseMinusOneEvenWhenEmpty()
     {
         RegisterResult result = null;
         Sdk.U3DCommondRegister("user", "pwd", "id", "accessPwd", "1", "seed", "36", "1001", value => result = value);
@@ -18,8 +18,8 @@ public class RuleTests : HostTest
 
         result = null;
         Answer("commonRegisterFinished", string.Empty);
-        Assert.Null(result);
-        Assert.Single(Errors);
+        Assert.Equal(-1, result.msgCode);
+        Assert.Empty(Errors);
     }
 
     [Theory]
