@@ -602,8 +602,7 @@ public class SnailPluginsUtils
     /// <returns></returns>
     public string U3DCallAndroidLanguage()
     {
-        string language = com.dorlemex.chosen.sdk.Android_SDKU3DInterface.getSystemLanguage();
-        return language;
+        return com.dorlemex.chosen.sdk.Android_SDKU3DInterface.getSystemLanguage();
     }
     public void U3DStartQRCode(GetQRCodeHandler handler)
     {
@@ -1054,8 +1053,7 @@ public class SnailPluginsUtils
     {
         try
         {
-            string resolution = Config.ScreenResolution;
-            com.dorlemex.chosen.sdk.Android_SDKU3DInterface.CallRegister("dataCollectionInit", gameId, serverId, severIp, account, roleName, opretorId, Config.strCollectUrl, resolution, collectAddress);
+            com.dorlemex.chosen.sdk.Android_SDKU3DInterface.CallRegister("dataCollectionInit", gameId, serverId, severIp, account, roleName, opretorId, Config.strCollectUrl, Config.ScreenResolution, collectAddress);
             // GetInt returns 0 when the key is missing, so activation is reported once per
             // install. The flag is set only after the report call, so an exception in between
             // leaves it unset and the report repeats on the next init.
@@ -1453,8 +1451,7 @@ public class SnailPluginsUtils
                 // no colon are skipped.
                 string[] strArray = json.Split(',');
                 Dictionary<string, string> dic = new Dictionary<string, string>();
-                int i = 0;
-                for (i = 0; i < strArray.Length; i++)
+                for (int i = 0; i < strArray.Length; i++)
                 {
                     string[] vArray = strArray[i].Split(':');
                     if (vArray.Length > 1)
@@ -1488,7 +1485,6 @@ public class SnailPluginsUtils
     public string GetIPv6Address(string ip)
     {
         string ipv6 = string.Empty;
-        ipv6 = string.Empty;
         LogSystem.LogWarning("SnailPluginsUtils::GetIPv6Address() ipv6 by sdk=", ipv6);
         return ipv6;
     }
@@ -1616,8 +1612,7 @@ public class SnailPluginsUtils
     {
         try
         {
-            string strMessage = string.Empty;
-            strMessage = com.dorlemex.chosen.sdk.Android_SDKU3DInterface.getCallRegister("getMessage");
+            string strMessage = com.dorlemex.chosen.sdk.Android_SDKU3DInterface.getCallRegister("getMessage");
             string[] strArray = strMessage.Split('&');
             // The message is split on '&' into the device fields stored below.
             if (strArray == null || strArray.Length < 5)
@@ -2448,8 +2443,7 @@ public class SnailPluginsUtils
     /// <returns><c>true</c> if this instance is iphone x device; otherwise, <c>false</c>.</returns>
     public bool IsiPhoneXDevice()
     {
-        bool isIPhoneX = false;
-        return isIPhoneX;
+        return false;
     }
 
     /// <summary>
@@ -2458,8 +2452,7 @@ public class SnailPluginsUtils
     /// <returns>The device name.</returns>
     public string GetDeviceName()
     {
-        string deviceName = string.Empty;
-        return deviceName;
+        return string.Empty;
     }
     #region GameCenter
     public void U3DInitGameCenter()
