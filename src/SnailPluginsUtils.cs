@@ -42,7 +42,7 @@ public class SnailPluginsUtils
 
     public delegate void GetCpuInfoHandler(string curCpuFreq, string numCores, string minCpuFreq, string maxCpuFreq, string cpuName);
     private GetCpuInfoHandler getCpuInfoHandler;
-    private ActivationCodeHandler getActivationCodeHandler;
+    private ActivationCodeHandler getChannelNameHandler;
     private ActivationCodeHandler getDeviceTypeHandler;
 
     public static PcPlugins pcPlugins = new PcPlugins();
@@ -158,7 +158,7 @@ public class SnailPluginsUtils
     // 获取渠道ID
     public void GetChannelName(ActivationCodeHandler handler)
     {
-        getActivationCodeHandler = handler;
+        getChannelNameHandler = handler;
         com.dorlemex.chosen.sdk.Android_SDKU3DInterface.CallRegister(@"getChannelName");
     }
     // 渠道信息编号
@@ -244,13 +244,13 @@ public class SnailPluginsUtils
 
     public void GetChannelNameCallback(string channelName)
     {
-        if (getActivationCodeHandler != null)
+        if (getChannelNameHandler != null)
         {
-            getActivationCodeHandler(channelName);
+            getChannelNameHandler(channelName);
         }
         else
         {
-            LogSystem.LogWarning("getActivationCodeHandler = null");
+            LogSystem.LogWarning("getChannelNameHandler = null");
         }
     }
 
