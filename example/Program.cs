@@ -1,5 +1,5 @@
-// The start: does the host's part. It sets Config, starts the collection server stand-in, creates
-// the scene's message object and calls InitSDK; then, as the game, it calls a few jobs and, as the
+// The example: does the host's part. It sets Config, starts the collection server stand-in, creates
+// the scene's message object and calls InitSDK; then, as the game, it makes a few calls and, as the
 // device, answers them with GameObject.SendMessage, printing what the game's handlers receive.
 using System;
 using com.dorlemex.chosen.sdk;

@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The rules that the jobs rest on: their branches and error paths.
+/// The rules that those features rest on: their branches and error paths.
 /// </summary>
 public class RuleTests : HostTest
 {

@@ -6,9 +6,9 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// One test a job of DESIGN.md, through SnailPluginsUtils as the example sets it up.
+/// One test for each thing the SDK does for the game, through SnailPluginsUtils as the example sets it up.
 /// </summary>
-public class JobTests : HostTest
+public class FeatureTests : HostTest
 {
     private const string CpuLine = "CurCpuFreq:1800,NumCores:8,MinCpuFreq:300,MaxCpuFreq:2400,CpuName:ARMv8";
 
