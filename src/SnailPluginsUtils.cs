@@ -2197,23 +2197,19 @@ public class SnailPluginsUtils
     /// </summary>
     private RegisterResult getResultInfo(string str)
     {
-        if (!String.IsNullOrEmpty(str))
+        RegisterResult res = new RegisterResult();
+        int i = 0;
+        if (Int32.TryParse(str, out i))
         {
-            RegisterResult res = new RegisterResult();
-            int i = 0;
-            if (Int32.TryParse(str, out i))
-            {
-                res.msgCode = i;
-                res.message = "API.RESP_RESULT." + str;
-            }
-            else
-            {
-                res.msgCode = -1;
-                res.message = "Unsupported msgCode:" + str;
-            }
-            return res;
+            res.msgCode = i;
+            res.message = "API.RESP_RESULT." + str;
         }
-        return new RegisterResult { msgCode = -1, message = "Unsupported msgCode:" + str };
+        else
+        {
+            res.msgCode = -1;
+            res.message = "Unsupported msgCode:" + str;
+        }
+        return res;
     }
     #region dorlemex.chosen.sdk.DataCollection
     public void DataCollectionInit(int serverId, string serverIp, string account, string roleName, string adId)
